@@ -25,11 +25,11 @@ namespace DhamaQuotes
 
             if (isTablet)
             {
-                SetContentView(Resource.Layout.Abouttab);
+                SetContentView(Resource.Layout.About_Tablet);
             }
             else
             {
-                SetContentView(Resource.Layout.AboutActivity);
+                SetContentView(Resource.Layout.About);
             }
             // The ad view must come from whichever layout was just set, so both tablet and phone
             // layouts need an element with this id, or FindViewById returns null and LoadAd
@@ -38,14 +38,14 @@ namespace DhamaQuotes
             AdRequest adRequest = new AdRequest.Builder().Build();
             mAdView.LoadAd(adRequest);
 
-            txtTitle = FindViewById<TextView>(Resource.Id.textViewTitle);
+            txtTitle = FindViewById<TextView>(Resource.Id.txtTitle);
             txtTitle.Typeface = tf;
             txtTitle.TextAlignment = TextAlignment.Center;
             txtTitle.Gravity = GravityFlags.Center;
             txtTitle.SetTextColor(Color.Cyan);
             txtTitle.Text = "ဓမၼလက္ေဆာင္ စာစုမ်ား";
 
-            txtInfo = FindViewById<TextView>(Resource.Id.textViewInfo);
+            txtInfo = FindViewById<TextView>(Resource.Id.txtInfo);
             txtInfo.Typeface = tf;
             txtInfo.VerticalScrollBarEnabled = true;
 

@@ -5,7 +5,6 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using Android.OS;
-using Android.Locations;
 using Android.Graphics;
 
 namespace DhamaQuotes

@@ -10,7 +10,6 @@ using System.IO;
 using System.Data;
 using Mono.Data.Sqlite;
 using Android.Gms.Ads;
-using Android.Locations;
 using Android.Graphics;
 
 namespace DhamaQuotes
@@ -203,9 +202,7 @@ namespace DhamaQuotes
                     break;
 
                 case 0: //0:Default
-                    // The upper bound is 918, which is wider than the 917 used by the last range
-                    // above.
-                    randNum = rand.Next(0, 918);
+                    randNum = rand.Next(0, 917);
                     break;
 
                 // Unknown IDs leave randNum at its previous value.

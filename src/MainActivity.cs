@@ -9,8 +9,6 @@ using Android.Widget;
 using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.Gms.Ads;
-using Android.Gms.Ads.Mediation;
-using Android.Gms.Ads.Reward;
 
 namespace DhamaQuotes
 {
