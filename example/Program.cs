@@ -1,5 +1,5 @@
 // The start: does a phone launcher's part on the stand-in device. It starts LauncherActivity, prints
-// each screen as it opens, and taps the view whose number is typed.
+// each screen as it opens, taps the view whose number is typed, and presses Back on b.
 // Usage: dotnet run --project example [WIDTH HEIGHT DPI]   (a phone, 1080 1920 480, by default)
 using System;
 using System.Collections.Generic;
@@ -58,6 +58,12 @@ while ((input = Console.ReadLine()) != null && input.Trim() != "q")
     var top = Application.TopActivity;
     if (input.Trim() == "")
         Print(top);
+    else if (input.Trim() == "b")
+    {
+        top.OnBackPressed();
+        if (Application.TopActivity == null)
+            break;
+    }
     else if (int.TryParse(input, out int number) && number >= 1 && number <= views.Count)
     {
         views[number - 1].PerformClick();
@@ -65,5 +71,5 @@ while ((input = Console.ReadLine()) != null && input.Trim() != "q")
             Print(top);
     }
     else
-        Console.WriteLine($"Type a view's number (1 to {views.Count}), an empty line, or q.");
+        Console.WriteLine($"Type a view's number (1 to {views.Count}), an empty line, b for Back, or q.");
 }

@@ -78,9 +78,9 @@ namespace DhamaQuotes
             btn.Click += delegate
             {
 
-                // This starts a new MainActivity instead of finishing this one, so the back stack
-                // grows each time the button is pressed.
+                // Goes back to the open main screen instead of stacking a new one on top.
                 var about = new Intent(this, typeof(MainActivity));
+                about.AddFlags(ActivityFlags.ClearTop | ActivityFlags.SingleTop);
                 StartActivity(about);
             };
         }

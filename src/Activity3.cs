@@ -131,6 +131,8 @@ namespace DhamaQuotes
             btnBack.Click += ( e, r ) =>
                     {
                         var activity2 = new Intent(this, typeof(MainActivity));
+                        // Goes back to the open main screen instead of stacking a new one on top.
+                        activity2.AddFlags(ActivityFlags.ClearTop | ActivityFlags.SingleTop);
                         this.StartActivity(activity2);
                     };
 
@@ -353,9 +355,9 @@ namespace DhamaQuotes
             {
                 //CopyDatabase from stream
                 Stream inputStream = Assets.Open(dataBaseName);
-                // An exception during the copy can leave a partial file, and the File.Exists
-                // checks would then skip copying on later runs.
-                FileStream outputStream = new FileStream(dbPath, System.IO.FileMode.OpenOrCreate);
+                // Copied to a temporary file that is moved into place only when complete, so a
+                // failed copy leaves no partial database and is done again on the next run.
+                FileStream outputStream = new FileStream(dbPath + ".tmp", System.IO.FileMode.Create);
 
                 //Prepare 
                 int length = 1024;
@@ -372,6 +374,7 @@ namespace DhamaQuotes
                 outputStream.Flush();
                 outputStream.Close();
                 inputStream.Close();
+                File.Move(dbPath + ".tmp", dbPath);
 
 
             }

@@ -12,6 +12,8 @@ namespace DhamaQuotes
     [Activity(Label = "Dhamma Quotes", MainLauncher = true, Icon = "@mipmap/icon", ScreenOrientation = Android.Content.PM.ScreenOrientation.Portrait)]
     public class LauncherActivity : Activity
     {
+        private bool startupStarted;
+
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
@@ -33,12 +35,17 @@ namespace DhamaQuotes
 
 
         /// <summary>
-        /// The delayed start runs on every resume, so returning to this screen launches
-        /// MainActivity again.
+        /// The delayed start runs on the first resume only, so a screen that is resumed again
+        /// within the delay does not launch MainActivity twice.
         /// </summary>
         protected override void OnResume()
         {
             base.OnResume();
+            if (startupStarted)
+            {
+                return;
+            }
+            startupStarted = true;
             Task startupWork = new Task(() =>
             {
                 //Create a new task for the loading screen so that it also runs along with the Activity
@@ -56,6 +63,7 @@ namespace DhamaQuotes
             // Application.Context is used because this runs off the UI thread after the delay, and
             // the context may not be an activity.
             StartActivity(new Intent(Application.Context, typeof(MainActivity))); //Make intent and start the Activity
+            Finish(); // Back from the main screen leaves the app instead of returning to this screen
         }
     }
 }

@@ -35,21 +35,55 @@ namespace Android.App
 
     public class Application : Content.Context
     {
-        static volatile Activity? top;
+        // The back stack, the top activity last; the host's lock also keeps it.
+        static readonly List<Activity> stack = new();
+
+        internal static readonly object Host = new();
 
         /// <summary>The app's context.</summary>
         public static Content.Context Context { get; } = new Application();
 
-        /// <summary>The activity on top of the stand-in device's screen.</summary>
-        public static Activity? TopActivity => top;
+        /// <summary>The activity on top of the stand-in device's screen, or null when none is open.</summary>
+        public static Activity? TopActivity
+        {
+            get { lock (Host) return stack.LastOrDefault(); }
+        }
 
-        /// <summary>Raised, on the thread that started it, when an activity has opened and is on top.</summary>
+        /// <summary>Raised, on the thread that brought it there, when an activity has opened or come back on top.</summary>
         public static event Action<Activity>? ActivityStarted;
 
         internal static void Opened(Activity activity)
         {
-            top = activity;
+            stack.Remove(activity);
+            stack.Add(activity);
             ActivityStarted?.Invoke(activity);
+        }
+
+        /// <summary>An intent with ClearTop finishes the activities above the newest of its kind; with SingleTop as well, that one is reused.</summary>
+        internal static bool ClearTop(Content.Intent intent)
+        {
+            var flags = Content.ActivityFlags.ClearTop | Content.ActivityFlags.SingleTop;
+            int index = stack.FindLastIndex(a => a.GetType() == intent.Component);
+            if ((intent.Flags & flags) != flags || index < 0)
+                return false;
+            stack.RemoveRange(index + 1, stack.Count - index - 1);
+            stack[index].Resume();
+            Opened(stack[index]);
+            return true;
+        }
+
+        internal static void Finished(Activity activity)
+        {
+            lock (Host)
+            {
+                bool wasTop = stack.LastOrDefault() == activity;
+                stack.Remove(activity);
+                if (wasTop && stack.LastOrDefault() is Activity below)
+                {
+                    below.Resume();
+                    Opened(below);
+                }
+            }
         }
     }
 
@@ -70,6 +104,14 @@ namespace Android.App
             OnResume();
         }
 
+        internal void Resume() => OnResume();
+
+        /// <summary>Closes this activity; when it was on top, the one below comes back and is resumed.</summary>
+        public void Finish() => Application.Finished(this);
+
+        /// <summary>The device's Back key: finishes this activity.</summary>
+        public virtual void OnBackPressed() => Finish();
+
         public void SetContentView(int layoutResID)
         {
             var frame = new ViewGroup(this) { Id = Android.Resource.Id.Content };
@@ -87,17 +129,17 @@ namespace Android.Content
 {
     public abstract class Context
     {
-        static readonly object host = new();
-
         public Resources Resources => Resources.System;
 
         public AssetManager Assets { get; } = new();
 
-        /// <summary>Creates the activity that the intent names, runs OnCreate and OnResume, and puts it on top.</summary>
+        /// <summary>Creates the activity that the intent names, runs OnCreate and OnResume, and puts it on top (see ClearTop).</summary>
         public void StartActivity(Intent intent)
         {
-            lock (host)
+            lock (App.Application.Host)
             {
+                if (App.Application.ClearTop(intent))
+                    return;
                 // The app's personal folder is $HOME, as on Android; .NET on Linux looks it up here.
                 Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", Environment.GetEnvironmentVariable("HOME"));
                 var activity = (App.Activity)Activator.CreateInstance(intent.Component)!;
@@ -115,6 +157,14 @@ namespace Android.Content
 
         internal Type Component { get; }
 
+        internal ActivityFlags Flags { get; private set; }
+
+        public Intent AddFlags(ActivityFlags flags)
+        {
+            Flags |= flags;
+            return this;
+        }
+
         public Intent PutExtra(string name, int value)
         {
             extras[name] = value;
@@ -124,6 +174,9 @@ namespace Android.Content
         public int GetIntExtra(string name, int defaultValue) =>
             extras.TryGetValue(name, out var value) ? (int)value : defaultValue;
     }
+
+    [Flags]
+    public enum ActivityFlags { ClearTop = 0x4000000, SingleTop = 0x20000000 }
 }
 
 namespace Android.Content.PM
@@ -144,7 +197,11 @@ namespace Android.Content.Res
     /// <summary>The app's Assets folder, copied beside the build.</summary>
     public class AssetManager
     {
-        public Stream Open(string fileName) => File.OpenRead(Path.Combine(AppContext.BaseDirectory, "Assets", fileName));
+        /// <summary>Opens an asset by its file name; a test may set another in its place.</summary>
+        public static Func<string, Stream> Opener { get; set; } =
+            fileName => File.OpenRead(Path.Combine(AppContext.BaseDirectory, "Assets", fileName));
+
+        public Stream Open(string fileName) => Opener(fileName);
     }
 }
 

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using Android.App;
 using Android.Content;
+using Android.Content.Res;
 using Android.Gms.Ads;
 using Android.Views;
 using Android.Widget;
@@ -82,14 +83,29 @@ namespace DhamaQuotes.Tests
         }
 
         [Fact]
-        public void SplashOpensTheMainScreenAfterItsDelay()
+        public void SplashOpensTheMainScreenOnceAfterItsDelayAndBackLeaves()
         {
-            Start(typeof(LauncherActivity));
-            Assert.IsType<LauncherActivity>(Application.TopActivity);
-            var clock = System.Diagnostics.Stopwatch.StartNew();
-            while (Application.TopActivity is not MainActivity && clock.Elapsed < TimeSpan.FromSeconds(10))
-                Thread.Sleep(50);
-            Assert.IsType<MainActivity>(Application.TopActivity);
+            var before = Application.TopActivity;
+            int mains = 0;
+            Action<Activity> count = activity => { if (activity is MainActivity) Interlocked.Increment(ref mains); };
+            Application.ActivityStarted += count;
+            try
+            {
+                Start(typeof(LauncherActivity));
+                Start(typeof(AboutActivity)).OnBackPressed(); // the splash is resumed within its delay
+                Assert.IsType<LauncherActivity>(Application.TopActivity);
+                var clock = System.Diagnostics.Stopwatch.StartNew();
+                while (Application.TopActivity is not MainActivity && clock.Elapsed < TimeSpan.FromSeconds(10))
+                    Thread.Sleep(50);
+                Thread.Sleep(500);
+                Assert.IsType<MainActivity>(Application.TopActivity).OnBackPressed();
+                Assert.Same(before, Application.TopActivity);
+                Assert.Equal(1, mains);
+            }
+            finally
+            {
+                Application.ActivityStarted -= count;
+            }
         }
 
         [Fact]
@@ -144,10 +160,29 @@ namespace DhamaQuotes.Tests
             Assert.Equal(0, ShownId());
         }
 
+        // An asset whose reads fail after its first 4 KB, as an I/O error partway through the copy would.
+        class FailingAsset : MemoryStream
+        {
+            public FailingAsset(byte[] data) : base(data) { }
+
+            public override int Read(byte[] buffer, int offset, int count) =>
+                Position < 4096 ? base.Read(buffer, offset, count) : throw new IOException("read error");
+        }
+
         [Fact]
         public void QuotesCopyTheDatabaseOnceAndReportABrokenCopy()
         {
             string copy = Path.Combine(home, "Quotes_Zawgyi.db");
+            var open = AssetManager.Opener;
+            AssetManager.Opener = name => new FailingAsset(File.ReadAllBytes(Asset));
+            try
+            {
+                Assert.Throws<IOException>(() => Start(typeof(Activity3), 7));
+            }
+            finally
+            {
+                AssetManager.Opener = open;
+            }
             Start(typeof(Activity3), 7);
             Assert.Equal(File.ReadAllBytes(Asset), File.ReadAllBytes(copy));
 
