@@ -65,7 +65,7 @@ namespace DhamaQuotes
             int height = subLayout.Height;
 
             // Ten buttons share the height with headroom, for example 1920 / 15 = 128 pixels each.
-            int myHeight = (int)(MainActivity.GetScreeHeight(this) / ( numberOfMonks + 6));
+            int myHeight = (int)(MainActivity.GetScreenHeight(this) / ( numberOfMonks + 6));
             int myWidth = (int)(MainActivity.GetScreenWidth(this) * 0.3);
 
             Console.WriteLine("SubLayout width and height = {0}, {1}", width, height);

@@ -162,7 +162,7 @@ namespace DhamaQuotes
         /// <summary>
         /// Returns raw pixels. Activity2 divides this value to size its buttons.
         /// </summary>
-        public static float GetScreeHeight(Context context)
+        public static float GetScreenHeight(Context context)
         {
             var metrics = context.Resources.DisplayMetrics;
             var widthInches = metrics.WidthPixels / metrics.Xdpi;
