@@ -79,9 +79,9 @@ namespace DhamaQuotes
             {
 
                 // Goes back to the open main screen instead of stacking a new one on top.
-                var about = new Intent(this, typeof(MainActivity));
-                about.AddFlags(ActivityFlags.ClearTop | ActivityFlags.SingleTop);
-                StartActivity(about);
+                var mainActivity = new Intent(this, typeof(MainActivity));
+                mainActivity.AddFlags(ActivityFlags.ClearTop | ActivityFlags.SingleTop);
+                StartActivity(mainActivity);
             };
         }
 

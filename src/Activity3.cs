@@ -130,10 +130,10 @@ namespace DhamaQuotes
             Button btnBack = FindViewById<Button>(Resource.Id.btnBack);
             btnBack.Click += ( e, r ) =>
                     {
-                        var activity2 = new Intent(this, typeof(MainActivity));
+                        var mainActivity = new Intent(this, typeof(MainActivity));
                         // Goes back to the open main screen instead of stacking a new one on top.
-                        activity2.AddFlags(ActivityFlags.ClearTop | ActivityFlags.SingleTop);
-                        this.StartActivity(activity2);
+                        mainActivity.AddFlags(ActivityFlags.ClearTop | ActivityFlags.SingleTop);
+                        this.StartActivity(mainActivity);
                     };
 
             //Setup button with click handler Next
@@ -142,8 +142,8 @@ namespace DhamaQuotes
                     {
                         // Scrolls back to the top so a long earlier quote does not leave the new
                         // one scrolled partway.
-                        ScrollView mainLayout2 = FindViewById<ScrollView>(Resource.Id.scrollView1);
-                        mainLayout2.ScrollTo(0, 0);
+                        ScrollView scrollView = FindViewById<ScrollView>(Resource.Id.scrollView1);
+                        scrollView.ScrollTo(0, 0);
 
                         QueryDataFromDatabase();
                     };
