@@ -104,7 +104,7 @@ namespace DhamaQuotes
         /// </summary>
         private void buttonClickHandler(object sender, EventArgs e)
         {
-            Button btn = (Button)sender; ;
+            Button btn = (Button)sender;
             int id = (int)btn.Tag;
 
             Intent activity3 = new Intent(this, typeof(Activity3));

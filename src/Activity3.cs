@@ -59,11 +59,7 @@ namespace DhamaQuotes
 
 
             //Set font
-            Typeface defaultTypeFace;
-            Typeface getTypeFace;
-            defaultTypeFace = Typeface.CreateFromAsset(Assets,
-                                                Path.Combine("Zawgyi-One.ttf"));
-            getTypeFace = defaultTypeFace;
+            Typeface typeface = Typeface.CreateFromAsset(Assets, "Zawgyi-One.ttf");
 
             //Load Phone and Tablet layouts
             if (isTablet)
@@ -91,7 +87,7 @@ namespace DhamaQuotes
 
             //Setup TextView
             txtName = FindViewById<TextView>(Resource.Id.txtName);
-            txtName.Typeface = getTypeFace;
+            txtName.Typeface = typeface;
             txtName.TextAlignment = TextAlignment.Center;
             txtName.Gravity = GravityFlags.Center;
             txtName.SetTextColor(Color.Cyan);
@@ -110,7 +106,7 @@ namespace DhamaQuotes
 
 
             quoteView = FindViewById<TextView>(Resource.Id.textView1);
-            quoteView.Typeface = getTypeFace;
+            quoteView.Typeface = typeface;
             quoteView.VerticalScrollBarEnabled = true;
 
             if (isTablet)
@@ -284,10 +280,9 @@ namespace DhamaQuotes
 
 
 
-            var path = dbPath;
-            if (File.Exists(path))
+            if (File.Exists(dbPath))
             {
-                SqliteConnection sqlite = new SqliteConnection($"Data Source = {path};");
+                SqliteConnection sqlite = new SqliteConnection($"Data Source = {dbPath};");
 
                 try
                 {

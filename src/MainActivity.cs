@@ -148,13 +148,11 @@ namespace DhamaQuotes
         }
 
         /// <summary>
-        /// Returns raw pixels. The inch values are worked out but not used.
+        /// Returns raw pixels.
         /// </summary>
         public static float GetScreenWidth(Context context)
         {
             var metrics = context.Resources.DisplayMetrics;
-            var widthInches = metrics.WidthPixels / metrics.Xdpi;
-            var heightInches = metrics.HeightPixels / metrics.Ydpi;
             return metrics.WidthPixels;
 
         }
@@ -165,8 +163,6 @@ namespace DhamaQuotes
         public static float GetScreenHeight(Context context)
         {
             var metrics = context.Resources.DisplayMetrics;
-            var widthInches = metrics.WidthPixels / metrics.Xdpi;
-            var heightInches = metrics.HeightPixels / metrics.Ydpi;
             return metrics.HeightPixels;
         }
 
